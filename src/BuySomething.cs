@@ -1,0 +1,57 @@
+using UnityEngine;
+
+public class BuySomething : MonoBehaviour {
+	 public GameObject panel1;
+	 public GameObject panel2;
+	 bool startTimer = false;
+	 MenuControl test;
+	// Use this for initialization
+	void Start () {
+	test =  GameObject.Find("_Control").GetComponent<MenuControl>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		// Panels swap only once MenuControl clears fade after a purchase, so the switch happens
+		// behind the fully faded screen; startTimer makes this run once.
+		if(startTimer && !test.fade)
+		{
+					panel2.SetActiveRecursively(true);
+				   panel1.SetActiveRecursively(false);
+				   test.unfade = true;
+				   Debug.Log("Entering");
+				   startTimer = false;	
+			       test.clickAllowed = true;
+		   
+		}
+	}
+	
+		void OnClick ()  
+	{
+		Debug.Log("2"+test.clickAllowed);
+	if(test.clickAllowed)
+	{
+	  int coins = PlayerPrefs.GetInt("coins");
+	  // Strictly greater: a player holding exactly 100000 coins is sent to the in-app screen.
+	  if(coins>100000)
+	  {
+		  coins = coins - 100000;
+		  PlayerPrefs.SetInt("coins", coins);
+		  PlayerPrefs.SetInt("helicopter",1);
+		  PlayerPrefs.Save(); 
+		   startTimer = true;
+		   test.fade = true;
+		   // Blocks further clicks until the panel swap re-enables them, preventing a double
+		   // purchase during the fade.
+		   test.clickAllowed = false;
+	  }
+	  else
+	  {
+
+		  Application.LoadLevel("inapps(android)");
+		  Debug.Log("NO ENOUGH COINS");
+	  }
+	}
+	}
+}
