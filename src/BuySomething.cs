@@ -33,8 +33,8 @@ public class BuySomething : MonoBehaviour {
 	if(test.clickAllowed)
 	{
 	  int coins = PlayerPrefs.GetInt("coins");
-	  // Strictly greater: a player holding exactly 100000 coins is sent to the in-app screen.
-	  if(coins>100000)
+	  // The price is 100000, so a player holding exactly that buys and is left with 0.
+	  if(coins>=100000)
 	  {
 		  coins = coins - 100000;
 		  PlayerPrefs.SetInt("coins", coins);
