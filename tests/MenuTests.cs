@@ -6,11 +6,14 @@ public class MenuTests : EngineTest {
 	const float frame = 0.25f;
 
 	readonly MenuControl control;
-	readonly GameObject main = Panel("Main", true);
-	readonly GameObject owned = Panel("Owned", false);
-	readonly GameObject buy = Panel("Buy", false);
+	readonly GameObject main, owned, buy;
 
+	// Built here, after EngineTest has cleared the scene, not in field initialisers, which run
+	// before it.
 	public MenuTests () {
+		main = Panel("Main", true);
+		owned = Panel("Owned", false);
+		buy = Panel("Buy", false);
 		control = Add<MenuControl>("_Control");
 		control.fadeSprite = Add<UISprite>("Fade");
 	}
@@ -22,6 +25,25 @@ public class MenuTests : EngineTest {
 		button.gameObject.SendMessage("OnClick");
 		for (int i = 0; i < 100 && (control.fade || control.unfade || !control.clickAllowed); i++)
 			Engine.Frame(frame);
+	}
+
+	/// <summary>
+	/// A button on the main panel that opens the owned panel or the buy panel.
+	/// </summary>
+	SwitchCar SwitchCarButton () {
+		SwitchCar car = Add<SwitchCar>("Car", main);
+		car.panel1 = main;
+		car.panel2 = owned;
+		car.panel3 = buy;
+		return car;
+	}
+
+	SwitchHelicopter SwitchHelicopterButton () {
+		SwitchHelicopter helicopter = Add<SwitchHelicopter>("Helicopter", main);
+		helicopter.panel1 = main;
+		helicopter.panel2 = owned;
+		helicopter.panel3 = buy;
+		return helicopter;
 	}
 
 	[Fact]
@@ -67,10 +89,7 @@ public class MenuTests : EngineTest {
 		StartRun run = Add<StartRun>("Run", main);
 		run.panel1 = main;
 		run.panel2 = Panel("Running", false);
-		SwitchCar car = Add<SwitchCar>("Car", main);
-		car.panel1 = main;
-		car.panel2 = owned;
-		car.panel3 = buy;
+		SwitchCar car = SwitchCarButton();
 		Run(1, frame);
 		car.gameObject.SendMessage("OnClick");
 		Click(run);
@@ -85,10 +104,7 @@ public class MenuTests : EngineTest {
 	[InlineData(2, "Buy")]
 	public void SwitchCar_OpensTheOwnedPanelOnlyForASavedCarOf1 (int saved, string opened) {
 		PlayerPrefs.SetInt("car", saved);
-		SwitchCar car = Add<SwitchCar>("Car", main);
-		car.panel1 = main;
-		car.panel2 = owned;
-		car.panel3 = buy;
+		SwitchCar car = SwitchCarButton();
 		Run(1, frame);
 		Click(car);
 		Assert.False(main.activeSelf);
@@ -98,10 +114,7 @@ public class MenuTests : EngineTest {
 	[Fact]
 	public void SwitchHelicopter_OpensTheOwnedPanelForASavedHelicopter () {
 		PlayerPrefs.SetInt("helicopter", 1);
-		SwitchHelicopter helicopter = Add<SwitchHelicopter>("Helicopter", main);
-		helicopter.panel1 = main;
-		helicopter.panel2 = owned;
-		helicopter.panel3 = buy;
+		SwitchHelicopter helicopter = SwitchHelicopterButton();
 		Run(1, frame);
 		Click(helicopter);
 		Assert.True(owned.activeSelf);
@@ -111,10 +124,7 @@ public class MenuTests : EngineTest {
 	[Fact]
 	public void BuySomething_BuysAnUnownedHelicopterWithExactlyThePrice () {
 		PlayerPrefs.SetInt("coins", 100000);
-		SwitchHelicopter helicopter = Add<SwitchHelicopter>("Helicopter", main);
-		helicopter.panel1 = main;
-		helicopter.panel2 = owned;
-		helicopter.panel3 = buy;
+		SwitchHelicopter helicopter = SwitchHelicopterButton();
 		BuySomething purchase = Add<BuySomething>("Buy button", buy);
 		purchase.panel1 = buy;
 		purchase.panel2 = owned;

@@ -25,7 +25,8 @@ namespace UnityEngine {
 		public static void Frame (float deltaTime) {
 			Time.deltaTime = deltaTime;
 			foreach (GameObject go in objects.ToArray())
-				go.Sync();
+				if (go.transform.parent == null)
+					go.Sync();
 			foreach (MonoBehaviour b in Active())
 				if (!b.started) {
 					b.started = true;
