@@ -22,6 +22,9 @@ public class OrbitPlayer : MonoBehaviour {
 	void Orbit () {
 		if (target != null)
 		{
+			// A target given after Start: measure the starting offset now, before it is re-applied.
+			if (relativeDistance.Equals(Vector3.zero))
+				relativeDistance = transform.position - target.position;
 			// Re-applying the stored offset first makes the orbit follow any movement of the
 			// target since the last frame.
 			transform.position = target.position + relativeDistance;

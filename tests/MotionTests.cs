@@ -20,11 +20,15 @@ public class MotionTests : EngineTest {
 		OrbitPlayer orbit = Add<OrbitPlayer>("Orbiter");
 		orbit.target = target;
 		orbit.transform.position = new Vector3(5f, 0f, 0f);
+		OrbitPlayer late = Add<OrbitPlayer>("Late");
+		late.transform.position = new Vector3(0f, 0f, 3f);
 		Run(1, 0.5f);
 		AssertNear(new Vector3(0f, 0f, -5f), orbit.transform.position);
 		target.position = new Vector3(1f, 0f, 0f);
+		late.target = target;
 		Run(1, 0.5f);
 		AssertNear(new Vector3(-4f, 0f, 0f), orbit.transform.position);
+		AssertNear(new Vector3(4f, 0f, 1f), late.transform.position);
 	}
 
 	[Fact]
