@@ -4,10 +4,10 @@ public class BuySomething : MonoBehaviour {
 	 public GameObject panel1;
 	 public GameObject panel2;
 	 bool startTimer = false;
-	 MenuControl test;
+	 MenuControl menuControl;
 	// Use this for initialization
 	void Start () {
-	test =  GameObject.Find("_Control").GetComponent<MenuControl>();
+	menuControl =  GameObject.Find("_Control").GetComponent<MenuControl>();
 	}
 	
 	// Update is called once per frame
@@ -15,22 +15,22 @@ public class BuySomething : MonoBehaviour {
 		
 		// Panels swap only once MenuControl clears fade after a purchase, so the switch happens
 		// behind the fully faded screen; startTimer makes this run once.
-		if(startTimer && !test.fade)
+		if(startTimer && !menuControl.fade)
 		{
 					panel2.SetActiveRecursively(true);
 				   panel1.SetActiveRecursively(false);
-				   test.unfade = true;
+				   menuControl.unfade = true;
 				   Debug.Log("Entering");
 				   startTimer = false;	
-			       test.clickAllowed = true;
+			       menuControl.clickAllowed = true;
 		   
 		}
 	}
 	
 		void OnClick ()  
 	{
-		Debug.Log("2"+test.clickAllowed);
-	if(test.clickAllowed)
+		Debug.Log("2"+menuControl.clickAllowed);
+	if(menuControl.clickAllowed)
 	{
 	  int coins = PlayerPrefs.GetInt("coins");
 	  // The price is 100000, so a player holding exactly that buys and is left with 0.
@@ -41,10 +41,10 @@ public class BuySomething : MonoBehaviour {
 		  PlayerPrefs.SetInt("helicopter",1);
 		  PlayerPrefs.Save(); 
 		   startTimer = true;
-		   test.fade = true;
+		   menuControl.fade = true;
 		   // Blocks further clicks until the panel swap re-enables them, preventing a double
 		   // purchase during the fade.
-		   test.clickAllowed = false;
+		   menuControl.clickAllowed = false;
 	  }
 	  else
 	  {

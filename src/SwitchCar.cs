@@ -10,7 +10,7 @@ private bool startTimer = false;
 
 int getHeli;
 
-private MenuControl test; 
+private MenuControl menuControl; 
 
 	/// <summary>
 	/// Runs every time the object is enabled, so a "car" value saved since the last showing is
@@ -40,8 +40,8 @@ private MenuControl test;
 	void Start () {
 
 	// Needs a "_Control" object with a MenuControl. OnEnable runs before this and does not touch
-	// test.
-	test = GameObject.Find("_Control").GetComponent<MenuControl>();
+	// menuControl.
+	menuControl = GameObject.Find("_Control").GetComponent<MenuControl>();
 	
 	}
 	
@@ -50,7 +50,7 @@ private MenuControl test;
 
 	// Waits for the fade started in OnClick to finish before swapping, so the change is hidden
 	// behind the faded screen.
-	if (startTimer == true && test.fade == false)
+	if (startTimer == true && menuControl.fade == false)
 	{
 
 	// A saved "car" of 1 opens panel2; otherwise panel3 opens.
@@ -65,7 +65,7 @@ private MenuControl test;
 
 	panel1.SetActiveRecursively(false);
 
-	test.unfade = true;
+	menuControl.unfade = true;
 
 	Debug.Log("Entering");
 
@@ -73,22 +73,22 @@ private MenuControl test;
 	startTimer=false;
 
 	// The click lock is released only after the swap, keeping it held for the whole fade.
-	test.clickAllowed = true;
+	menuControl.clickAllowed = true;
 	}
 
 	}
 
 	void OnClick()
 	{
-	Debug.Log ("2"+test.clickAllowed.ToString());
-	if (test.clickAllowed==true)
+	Debug.Log ("2"+menuControl.clickAllowed.ToString());
+	if (menuControl.clickAllowed==true)
 	{
 	// The click is ignored while any button's fade holds the shared lock.
 	startTimer=true;
 
-	test.fade=true;
+	menuControl.fade=true;
 
-	test.clickAllowed=false;
+	menuControl.clickAllowed=false;
 	}
 	}
 

@@ -10,7 +10,7 @@ private bool startTimer = false;
 
 int getHeli;
 
-private MenuControl test; 
+private MenuControl menuControl; 
 
 	/// <summary>
 	/// Re-read on each enable, so a "helicopter" value saved while this object was off is used. A
@@ -40,7 +40,7 @@ private MenuControl test;
 	void Start () {
 
 	 // Needs a "_Control" object with a MenuControl; otherwise this throws.
-	 test = GameObject.Find("_Control").GetComponent<MenuControl>();
+	 menuControl = GameObject.Find("_Control").GetComponent<MenuControl>();
 	}
 	
 	// Update is called once per frame
@@ -48,7 +48,7 @@ private MenuControl test;
 
 	// The swap happens only once the fade started by OnClick has ended, so it is hidden behind the
 	// faded screen.
-	if (startTimer == true && test.fade == false)
+	if (startTimer == true && menuControl.fade == false)
 	{
 
 	// A saved "helicopter" of 1 opens panel2; otherwise panel3 opens.
@@ -63,7 +63,7 @@ private MenuControl test;
 
 	panel1.SetActiveRecursively(false);
 
-	test.unfade = true;
+	menuControl.unfade = true;
 
 	Debug.Log("Entering");
 
@@ -71,7 +71,7 @@ private MenuControl test;
 	startTimer=false;
 
 	// Releasing the lock only here blocks other buttons for the whole fade.
-	test.clickAllowed = true;
+	menuControl.clickAllowed = true;
 	}
 
 
@@ -79,15 +79,15 @@ private MenuControl test;
 	}
 
 	void OnClick(){
-	Debug.Log ("2"+test.clickAllowed.ToString());
-	if (test.clickAllowed == true)
+	Debug.Log ("2"+menuControl.clickAllowed.ToString());
+	if (menuControl.clickAllowed == true)
 	{
 	// The click is ignored while any button's fade holds the shared lock.
 	startTimer=true;
 
-	test.fade=true;
+	menuControl.fade=true;
 
-	test.clickAllowed=false;
+	menuControl.clickAllowed=false;
 
 	}
 
