@@ -8,7 +8,7 @@ public GameObject panel3;
 
 private bool startTimer = false;
 
-int getHeli;
+int getCar;
 
 private MenuControl menuControl; 
 
@@ -22,17 +22,17 @@ private MenuControl menuControl;
 	{
 	if(PlayerPrefs.GetInt("car")==1)
 	{
-	getHeli=1;
+	getCar=1;
 	}
 	else
 	{
-	getHeli=0;
+	getCar=0;
 	}
 	
 	}
 	else
 	{
-	getHeli=0;
+	getCar=0;
 	}
 	}
 
@@ -54,7 +54,7 @@ private MenuControl menuControl;
 	{
 
 	// A saved "car" of 1 opens panel2; otherwise panel3 opens.
-	if (getHeli == 1)
+	if (getCar == 1)
 	{
 	panel2.SetActiveRecursively(true);
 	}
