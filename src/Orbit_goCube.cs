@@ -13,10 +13,10 @@ public class Orbit_goCube : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// The step is per frame: at 60 frames per second this is 0.6 units per second.
-		Vector3 trs = new Vector3(0.01f,0,0);
+		Vector3 step = new Vector3(0.01f,0,0);
 		if(Input.GetKey(KeyCode.DownArrow))
 		{
-			transform.position-=trs;
+			transform.position-=step;
 		}
 	}
 	
